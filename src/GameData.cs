@@ -1176,6 +1176,7 @@ public class GameData : MonoBehaviour
         GameData.Player.AllGem = PlayerPrefs.GetInt(SaveIndex + "AllGem");
         GameData.Player.AwardLeftTime = PlayerPrefs.GetInt(SaveIndex + "AwardLeftTime");
         GameData.Player.ADAward_Time = PlayerPrefs.GetString(SaveIndex + "ADAward_Time");
+        GameData.Player.ShareAwardLeft = PlayerPrefs.GetInt(SaveIndex + "ShareAwardLeft");
         GameData.Player.Goal = new List<int>(PlayerPrefsX.GetIntArray(SaveIndex + "Goal"));
         // Pads Goal with zeros up to the configured goal count, so a save made with fewer goals
         // can still be indexed by every goal id.

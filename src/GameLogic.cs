@@ -448,6 +448,17 @@ public class GameLogic : MonoBehaviour
 
     void CheckFindJob()
     {
+        int k = Array.IndexOf(GameDefine.FindJobCondition, GameData.GetMyBuildingCount());
+        if (k < 0) return;
+        for (int i = 0; i < GameConfig.Employees.NameId.Length; i++)
+        {
+            if (GameConfig.Employees.Level[i] == k + 1 && !GameData.IsHaveEmployee(i))
+            {
+                SystemTip(LanguageBase.GetString(581));
+                Game.GetComponent<UI_FindJob>().OpenWindow(i);
+                return;
+            }
+        }
     }
 
     public static float GetEmployeesEffect(int employeeType)
@@ -695,6 +706,7 @@ public class GameLogic : MonoBehaviour
             {
                 price = GameDefine.maxCompanyValue;
             }
+            GameData.World.CompanyPrice[i] = price;
         }
     }
 
