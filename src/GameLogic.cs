@@ -1945,7 +1945,7 @@ public class GameLogic : MonoBehaviour
     {
         long numL = long.Parse(num);
         string showText = numL.ToString();
-        if (PlayerPrefs.GetInt("Language") == 2)
+        if (LanguageBase.Language == 2)
         {
             if (numL >= 1000000000)
             {

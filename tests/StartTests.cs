@@ -1,0 +1,15 @@
+using UnityEngine;
+using Xunit;
+
+public class StartTests : SceneTest
+{
+    [Fact]
+    public void NewGameShowsStartMoneyAndGems()
+    {
+        Tick();
+        Assert.Equal(GameLogic.GetPopularMoneyNumber(GameDefine.startMoney.ToString()), Text("information/img_back/money/num"));
+        Assert.Equal(GameDefine.startGem.ToString(), Text("information/img_back/gem/num"));
+        Assert.Equal("Dea", Text("information/img_back/img_name/name"));
+        Assert.True(Shown("ui_start"));
+    }
+}
