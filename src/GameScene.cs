@@ -23,7 +23,8 @@ public class GameScene
         "ui_son/window/list/scroll/grid" };
 
     // Panels that open only on a click.
-    static string[] Panels = { "ui_restore", "mainUI/changename", "ui_pay/window/exchange", "ui_son/window/invest", "ui_son/window/changename" };
+    static string[] Panels = { "ui_restore", "ui_over", "netcheck", "ui_newgame", "ui_cover", "loading", "mainUI/changename",
+        "ui_pay/window/exchange", "ui_son/window/invest", "ui_son/window/changename" };
 
     public static void Load()
     {
