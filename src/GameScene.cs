@@ -22,9 +22,10 @@ public class GameScene
         "ui_language/window/scroll/grid", "ui_mybuilding/window/list/scroll/grid", "ui_news/window/list/scroll/grid",
         "ui_son/window/list/scroll/grid" };
 
-    // Panels that open only on a click.
-    static string[] Panels = { "ui_restore", "ui_over", "netcheck", "ui_newgame", "ui_cover", "loading", "mainUI/changename",
-        "ui_pay/window/exchange", "ui_son/window/invest", "ui_son/window/changename" };
+    // Panels and buttons that show only on a click or an event.
+    static string[] Panels = { "ui_restore", "ui_over", "netcheck", "ui_newgame", "ui_cover", "loading", "ui_systemtip",
+        "mainUI/changename", "mainUI/btn_auctiontip", "mainUI/btn_newgame", "ui_pay/window/exchange", "ui_son/window/invest",
+        "ui_son/window/changename" };
 
     public static void Load()
     {
