@@ -26,7 +26,8 @@ static class Program
             GameScene.Load();
         };
         SceneManager.LoadScene("game");
-        Frame();
+        // The game shows its loading screen for a second before the player can act.
+        Wait(1.2);
 
         string line;
         while (!PlayerLoop.QuitRequested && (line = Console.ReadLine()) != null)
@@ -53,12 +54,7 @@ static class Program
         switch (words[0])
         {
             case "wait":
-                DateTime end = DateTime.UtcNow.AddSeconds(double.Parse(words[1], CultureInfo.InvariantCulture));
-                while (DateTime.UtcNow < end && !PlayerLoop.QuitRequested)
-                {
-                    Thread.Sleep(50);
-                    Frame();
-                }
+                Wait(double.Parse(words[1], CultureInfo.InvariantCulture));
                 break;
             case "click":
                 Click(words[1], words.Length > 2 ? words[2].Split(' ') : new string[0]);
@@ -129,6 +125,16 @@ static class Program
         {
             var same = t.children.Where(c => c.name == child.name).ToList();
             Print(child, path + "/" + child.name + (same.Count > 1 ? "#" + same.IndexOf(child) : string.Empty));
+        }
+    }
+
+    static void Wait(double seconds)
+    {
+        DateTime end = DateTime.UtcNow.AddSeconds(seconds);
+        while (DateTime.UtcNow < end && !PlayerLoop.QuitRequested)
+        {
+            Thread.Sleep(50);
+            Frame();
         }
     }
 
