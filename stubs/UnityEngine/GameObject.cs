@@ -23,8 +23,7 @@ namespace UnityEngine
         /// <summary>Takes a GameObject out of the hierarchy at once; its behaviours stop.</summary>
         public static void Destroy(Object obj)
         {
-            GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
-            go?.DestroyNow();
+            (obj as GameObject).DestroyNow();
         }
 
         /// <summary>Deep-copies the GameObject subtree of original and returns the matching copy.</summary>
