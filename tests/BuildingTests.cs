@@ -20,19 +20,10 @@ public class BuildingTests : SceneTest
         return GameObject.Find("Scene/Buildings/Canvas/" + prefabId);
     }
 
-    /// <summary>Wins the building through its auction window; its info window is then open.</summary>
-    static void Win(int prefabId)
-    {
-        Game<GameLogic>().OpenWindow_BuildingInfo(SceneBuilding(prefabId));
-        Game<UI_Auction>().StartAuction();
-        GameData.Player.Auction_Time = Ago(GameDefine.AuctionNeedTime + 1);
-        Tick();
-    }
-
     /// <summary>Wins, pays and finishes building 0; the price panel is then open.</summary>
     static void FinishFirstBuilding()
     {
-        WinFirstBuilding();
+        Win(0);
         BuildingInfo.PayBuildCost();
         GameData.Building.BuildStartTime[0] = Ago(GameConfig.Building.NeedTime[0] + 1);
         Tick();
@@ -41,17 +32,6 @@ public class BuildingTests : SceneTest
     static void SetPrice(object price)
     {
         BuildingInfo.ChangePrice(Typed(Info + "changeprice/img_back/InputField/Text", price.ToString()));
-    }
-
-    /// <summary>Rows a window cloned into a list, without the kept template.</summary>
-    static List<Transform> Rows(string grid)
-    {
-        return UI(grid).Cast<Transform>().Where(t => t.GetComponent<OptionData>().ID != -99).ToList();
-    }
-
-    static GameObject Row(string grid, int id)
-    {
-        return Rows(grid).First(t => t.GetComponent<OptionData>().ID == id).gameObject;
     }
 
     static string Label(Transform row, string path)
@@ -74,9 +54,9 @@ public class BuildingTests : SceneTest
     /// <summary>Builds facility 0 (second phase, type 0) on building 0 and lets it finish.</summary>
     static void FinishSecondPhase()
     {
-        WinFirstBuilding();
+        Win(0);
         BuildingInfo.OpenWindow_FacilityList();
-        BuildingInfo.BuildFacility(Row(FacilityGrid, 0));
+        BuildingInfo.BuildFacility(Row(FacilityGrid, 0).gameObject);
         TakeTips();
         GameData.Building.Facility[0][0] = Ago(GameConfig.Facility.NeedTime[0] + 1);
         Tick();
@@ -85,7 +65,7 @@ public class BuildingTests : SceneTest
     /// <summary>Wins buildings 0..4: the fifth is the first FindJobCondition.</summary>
     static void WinFive()
     {
-        WinFirstBuilding();
+        Win(0);
         for (int p = 1; p < GameDefine.FindJobCondition[0]; p++) Win(p);
     }
 
@@ -153,7 +133,7 @@ public class BuildingTests : SceneTest
     [Fact]
     public void PayBuildCostChargesTheShownCostAndStartsTheBuild()
     {
-        WinFirstBuilding();
+        Win(0);
         string shown = Text(Info + "tip_nopay/cost");
         long money = GameData.Player.Money;
 
@@ -169,7 +149,7 @@ public class BuildingTests : SceneTest
     [Fact]
     public void PayBuildCostRefusals()
     {
-        WinFirstBuilding();
+        Win(0);
         GameData.Player.Money = 1000;
         BuildingInfo.PayBuildCost();
         Assert.Equal(Lang(446), Msg);
@@ -192,7 +172,7 @@ public class BuildingTests : SceneTest
     [Fact]
     public void ReduceBuildTimeCostsGemsAndShortensTheBuild()
     {
-        WinFirstBuilding();
+        Win(0);
         BuildingInfo.PayBuildCost();
         int gem = GameData.Player.Gem;
 
@@ -210,7 +190,7 @@ public class BuildingTests : SceneTest
     [Fact]
     public void ReduceBuildTimeRefusesShortGemsHalvesLateAndChargesOnce()
     {
-        WinFirstBuilding();
+        Win(0);
         BuildingInfo.PayBuildCost();
         int cost = GameConfig.Building.ReduceCost[0];
         GameData.Player.Gem = cost - 1;
@@ -269,7 +249,7 @@ public class BuildingTests : SceneTest
     [Fact]
     public void RenameBuilding()
     {
-        WinFirstBuilding();
+        Win(0);
         BuildingInfo.OpenWindow_ChangeName();
         string field = Info + "changename/img_back/InputField/Text";
         BuildingInfo.ChangeName(Typed(field, ""));
@@ -285,19 +265,19 @@ public class BuildingTests : SceneTest
     [Fact]
     public void FacilityListOffersWhatIsNotBuiltAndBuildingChargesItsCost()
     {
-        WinFirstBuilding();
+        Win(0);
         BuildingInfo.OpenWindow_FacilityList();
         Assert.Equal(Enumerable.Range(0, GameConfig.Facility.NameId.Length), Rows(FacilityGrid).Select(t => t.GetComponent<OptionData>().ID));
-        Assert.Equal(GameLogic.GetPopularMoneyNumber(GameConfig.Facility.Cost[1].ToString()), Label(Row(FacilityGrid, 1).transform, "cost/num"));
+        Assert.Equal(GameLogic.GetPopularMoneyNumber(GameConfig.Facility.Cost[1].ToString()), Label(Row(FacilityGrid, 1), "cost/num"));
         long money = GameData.Player.Money;
 
-        BuildingInfo.BuildFacility(Row(FacilityGrid, 1));
+        BuildingInfo.BuildFacility(Row(FacilityGrid, 1).gameObject);
         Assert.Equal(money - GameConfig.Facility.Cost[1], GameData.Player.Money);
         Assert.Equal(1, GameData.Building.FacilityId[0][0]);
         Assert.Equal(2, GameData.GetFacilityState(0, 0));
         Assert.Equal(Lang(498), Msg);
         Assert.False(Shown(Info + "facility"));
-        Assert.Equal(Lang(GameConfig.Facility.StateInfoId[2]), Label(Row(SlotGrid, 0).transform, "state"));
+        Assert.Equal(Lang(GameConfig.Facility.StateInfoId[2]), Label(Row(SlotGrid, 0), "state"));
 
         BuildingInfo.OpenWindow_FacilityList();
         Assert.Equal(GameConfig.Facility.NameId.Length - 1, Rows(FacilityGrid).Count);
@@ -307,7 +287,7 @@ public class BuildingTests : SceneTest
     [Fact]
     public void BuildFacilityRefusals()
     {
-        WinFirstBuilding();
+        Win(0);
         BuildingInfo.OpenWindow_FacilityList();
         List<GameObject> rows = Rows(FacilityGrid).Select(t => t.gameObject).ToList();
         GameData.Player.Money = GameConfig.Facility.Cost[1] - 1;
@@ -334,17 +314,17 @@ public class BuildingTests : SceneTest
     [Fact]
     public void ReduceFacilityTimeCostsGemsAndShortensTheBuild()
     {
-        WinFirstBuilding();
+        Win(0);
         BuildingInfo.OpenWindow_FacilityList();
-        BuildingInfo.BuildFacility(Row(FacilityGrid, 1));
+        BuildingInfo.BuildFacility(Row(FacilityGrid, 1).gameObject);
         int cost = GameConfig.Facility.ReduceCost[1];
         GameData.Player.Gem = cost - 1;
-        BuildingInfo.ReduceFacilityTime(Row(SlotGrid, 0));
+        BuildingInfo.ReduceFacilityTime(Row(SlotGrid, 0).gameObject);
         Assert.Equal(Lang(444), Msg);
         Assert.False(GameData.IsFacilityTimeReduce(0, 0));
 
         GameData.Player.Gem = 100;
-        BuildingInfo.ReduceFacilityTime(Row(SlotGrid, 0));
+        BuildingInfo.ReduceFacilityTime(Row(SlotGrid, 0).gameObject);
         Assert.Equal(100 - cost, GameData.Player.Gem);
         Assert.Equal(Lang(445), Msg);
         GameData.Building.Facility[0][0] = Ago(GameConfig.Facility.NeedTime[1] * (1 - GameDefine.ReduceTime_Facility_Factor) + 1);
@@ -367,14 +347,14 @@ public class BuildingTests : SceneTest
     {
         FinishSecondPhase();
         TakeTips();
-        BuildingInfo.ShowDestroyTip(Row(SlotGrid, 0));
+        BuildingInfo.ShowDestroyTip(Row(SlotGrid, 0).gameObject);
         Assert.Equal(string.Format(Lang(576), Lang(GameConfig.Facility.NameId[0])), Text(TipText));
         Assert.True(Shown("ui_systemtip/window/btn_confirm"));
         Game<SystemTip>().Cancel();
         Assert.False(Shown("ui_systemtip"));
         Assert.Equal(0, GameData.Building.FacilityId[0][0]);
 
-        BuildingInfo.ShowDestroyTip(Row(SlotGrid, 0));
+        BuildingInfo.ShowDestroyTip(Row(SlotGrid, 0).gameObject);
         Game<SystemTip>().Confirm();
         Assert.Equal(-1, GameData.Building.FacilityId[0][0]);
         Assert.Equal(1, GameData.GetFacilityState(0, 0));
@@ -389,7 +369,7 @@ public class BuildingTests : SceneTest
         TakeTips();
         GameData.Building.SellNum[0] = GameData.Building.Num[0] - (int)GameConfig.Facility.FacilityEffect[0] + 1;
         int houses = GameData.Building.Num[0];
-        BuildingInfo.ShowDestroyTip(Row(SlotGrid, 0));
+        BuildingInfo.ShowDestroyTip(Row(SlotGrid, 0).gameObject);
         Assert.Equal(Lang(577), Text(TipText));
         Assert.False(Shown("ui_systemtip/window/btn_confirm"));
         Game<SystemTip>().OK();
@@ -507,7 +487,7 @@ public class BuildingTests : SceneTest
         Assert.Equal(1 + GameDefine.HighPricePunish_CostAdd, GameData.GetCurCostFactor());
         BuildingInfo.OpenWindow_FacilityList();
         int cost = (int)(GameConfig.Facility.Cost[0] * (1 + GameDefine.HighPricePunish_CostAdd));
-        Assert.Equal(GameLogic.GetPopularMoneyNumber(cost.ToString()), Label(Row(FacilityGrid, 0).transform, "cost/num"));
+        Assert.Equal(GameLogic.GetPopularMoneyNumber(cost.ToString()), Label(Row(FacilityGrid, 0), "cost/num"));
     }
 
     [Fact]
@@ -545,7 +525,7 @@ public class BuildingTests : SceneTest
     [Fact]
     public void AuctionTipPointsAtTheFirstUnsoldBuildingWhileItIsAffordable()
     {
-        WinFirstBuilding();
+        Win(0);
         Win(1);
         Assert.Equal(2, GameObject.Find("Canvas/UI/mainUI/btn_auctiontip").GetComponent<OptionData>().ID);
         long money = GameData.Player.Money;
@@ -568,7 +548,7 @@ public class BuildingTests : SceneTest
         Assert.Empty(Rows(grid));
         window.CloseWindow();
 
-        WinFirstBuilding();
+        Win(0);
         Win(1);
         GameData.Building.State[1] = 2;
         window.OpenWindow();
@@ -603,7 +583,7 @@ public class BuildingTests : SceneTest
     [Fact]
     public void BuildingRankingSortsMyBuildingsByIncome()
     {
-        WinFirstBuilding();
+        Win(0);
         Win(1);
         Win(2);
         GameData.Building.Income[0] = 100;

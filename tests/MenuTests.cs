@@ -35,11 +35,6 @@ public class MenuTests : SceneTest, IDisposable
         PlayerLoop.RunFrame(0.6f);
     }
 
-    static List<Transform> Rows(string grid)
-    {
-        return UI(grid).Cast<Transform>().Where(t => t.gameObject.activeSelf && t.GetComponent<OptionData>().ID != -99).ToList();
-    }
-
     static void ChooseLanguage(int id)
     {
         Game<UI_Language>().OpenWindow();

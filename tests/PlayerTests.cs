@@ -19,14 +19,9 @@ public class PlayerTests : SceneTest
     }
 
     /// <summary>The data ids of a list's rows, top to bottom (the template row left out).</summary>
-    static List<int> Rows(string grid)
+    static List<int> Ids(string grid)
     {
-        return UI(grid).Cast<Transform>().Select(t => t.GetComponent<OptionData>().ID).Where(id => id != -99).ToList();
-    }
-
-    static Transform Row(string grid, int id)
-    {
-        return UI(grid).Cast<Transform>().First(t => t.GetComponent<OptionData>().ID == id);
+        return Rows(grid).Select(t => t.GetComponent<OptionData>().ID).ToList();
     }
 
     static bool RowShows(string grid, int id, string part)
@@ -66,7 +61,7 @@ public class PlayerTests : SceneTest
     [Fact]
     public void ContinueLoadsTheGameLeftAndFreshPrefsStartANewOne()
     {
-        WinFirstBuilding();
+        Win(0);
         GameData.Building.FacilityId[0][0] = 1;
         GameData.Building.Facility[0][0] = "finish";
         GameData.Player.Employees.Add(5);
@@ -301,7 +296,7 @@ public class PlayerTests : SceneTest
     public void EmployeesListShowsOneAndFiresOnlyOnConfirm()
     {
         Game<UI_Employee>().OpenWindow();
-        Assert.Equal(new[] { 0, 1 }, Rows(EmployeeGrid));
+        Assert.Equal(new[] { 0, 1 }, Ids(EmployeeGrid));
         Assert.Equal(Lang(GameConfig.Employees.NameId[0]), RowText(EmployeeGrid, 0, "name"));
 
         Game<UI_EmployeeInfo>().OpenWindow(Row(EmployeeGrid, 1).gameObject);
@@ -321,7 +316,7 @@ public class PlayerTests : SceneTest
         Assert.Equal(new[] { 0 }, GameData.Player.Employees);
         Assert.Equal(Lang(501), Text(Msg));
         Assert.False(Shown("ui_employeeinfo"));
-        Assert.Equal(new[] { 0 }, Rows(EmployeeGrid));
+        Assert.Equal(new[] { 0 }, Ids(EmployeeGrid));
     }
 
     [Fact]
@@ -330,7 +325,7 @@ public class PlayerTests : SceneTest
         GameData.Player.Employees.Add(29);
         int pay = GameConfig.Employees.Pay[0] + GameConfig.Employees.Pay[1] + GameConfig.Employees.Pay[29];
         long money = GameData.Player.Money, all = GameData.Player.AllMoney;
-        WinFirstBuilding();
+        Win(0);
         long refund = GameData.Player.AllMoney - all;   // the auction's refund is the only gain
         Assert.Equal(money - GameConfig.Building.MaxCost[0] + refund - pay, GameData.Player.Money);
         Assert.Equal(string.Format(Lang(453), Popular(pay)), Text("systemmsg/msg_sell/txt"));
@@ -439,7 +434,7 @@ public class PlayerTests : SceneTest
         int id = TaxNews(1000000);
         int tax = GameData.News.Effect[id];
         Game<UI_News>().OpenWindow();
-        Assert.Equal(new[] { id, 0 }, Rows(NewsGrid));
+        Assert.Equal(new[] { id, 0 }, Ids(NewsGrid));
         Transform row = Row(NewsGrid, id);
         Assert.Equal(string.Format(Lang(429), Popular(tax)), RowText(NewsGrid, id, "info"));
         Assert.True(RowShows(NewsGrid, id, "notsolved"));
@@ -577,7 +572,7 @@ public class PlayerTests : SceneTest
         Game<SystemTip>().OK();
         Assert.False(Shown("ui_systemtip"));
         Assert.True(Shown("ui_news"));
-        Assert.Equal(id, Rows(NewsGrid)[0]);
+        Assert.Equal(id, Ids(NewsGrid)[0]);
     }
 
     [Fact]
@@ -636,7 +631,7 @@ public class PlayerTests : SceneTest
         Assert.Equal(-1, GameData.Son.InvestKind);
         Assert.Equal(string.Empty, GameData.Son.InvestTime);
         Assert.True(Shown("ui_son"));
-        Assert.Equal(new[] { 0 }, Rows("ui_son/window/list/scroll/grid"));
+        Assert.Equal(new[] { 0 }, Ids("ui_son/window/list/scroll/grid"));
     }
 
     [Fact]

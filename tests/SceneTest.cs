@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -90,10 +92,21 @@ public abstract class SceneTest
         return t;
     }
 
-    /// <summary>Wins building 0 through the auction window; its info window is then open.</summary>
-    protected static void WinFirstBuilding()
+    /// <summary>Rows a window cloned into a list, top to bottom, without the kept template.</summary>
+    protected static List<Transform> Rows(string grid)
     {
-        Game<GameLogic>().OpenWindow_BuildingInfo(GameObject.Find("Scene/Buildings/Canvas/0"));
+        return UI(grid).Cast<Transform>().Where(t => t.GetComponent<OptionData>().ID != -99).ToList();
+    }
+
+    protected static Transform Row(string grid, int id)
+    {
+        return Rows(grid).First(t => t.GetComponent<OptionData>().ID == id);
+    }
+
+    /// <summary>Wins the building through its auction window; its info window is then open.</summary>
+    protected static void Win(int prefabId)
+    {
+        Game<GameLogic>().OpenWindow_BuildingInfo(GameObject.Find("Scene/Buildings/Canvas/" + prefabId));
         Game<UI_Auction>().StartAuction();
         GameData.Player.Auction_Time = Ago(GameDefine.AuctionNeedTime + 1);
         Tick();
