@@ -817,9 +817,9 @@ public class GameLogic : MonoBehaviour
                 {
                     GameData.News.State[i] = 2;
                     GameNews.DealWithNewsOnExpired(i);
+                    continue;
                 }
                 tip = true;
-                break;
             }
         }
         if (tip)
@@ -1158,6 +1158,7 @@ public class GameLogic : MonoBehaviour
 
     public void CloseBuyMask()
     {
+        CancelInvoke("CloseBuyMask");
         WorldTimeContinue();
         UI_Restore.gameObject.SetActive(false);
     }
@@ -1563,6 +1564,7 @@ public class GameLogic : MonoBehaviour
         UnityWebRequest request = UnityEngine.Networking.UnityWebRequest.Get("http://cgi.im.qq.com/cgi-bin/cgi_svrtime");
         yield return request.SendWebRequest();
         CheckTime_(request.downloadHandler.text);
+        request.Dispose();
     }
 
     void CheckTime_(string dateTime)

@@ -957,9 +957,10 @@ public class LanguageBase : MonoBehaviour
         {
             // A saved 0 and a missing key read the same, so the DearPlayer flag tells them apart.
             // Unless it holds exactly "yes", a 0 counts as no choice yet and is replaced by the
-            // device language. A saved 1 or 2 is always kept. The device result is not written to
-            // PlayerPrefs here, so the next Start computes it again.
+            // device language. A saved 1 or 2 is always kept. The device result is saved, so a
+            // continued game and the language window's check see the row that is shown.
             Language = GetDeviceLanguage();
+            PlayerPrefs.SetInt("Language", Language);
         }
 
     }

@@ -51,9 +51,9 @@ public class UI_Son : MonoBehaviour
         }
         UpdateUI();
 
-        // An InvestKind above -1 means a request is pending, so the invest panel opens
-        // automatically.
-        if(GameData.Son.InvestKind > -1)
+        // An InvestKind above -1 with no InvestTime means a request is pending, so the invest
+        // panel opens automatically; once paid for, the investment runs until its result.
+        if(GameData.Son.InvestKind > -1 && GameData.Son.InvestTime == string.Empty)
         {
             OpenWindow_Invest();
         }
@@ -67,6 +67,7 @@ public class UI_Son : MonoBehaviour
             // Only rows whose ID is not -99 are destroyed. Rows with -99 stay in the list.
             if(dataid != -99)
             {
+                Destroy(t.Find("icon").GetComponent<UnityEngine.UI.Image>().sprite);
                 Destroy(t.gameObject);
             }
         }

@@ -85,6 +85,25 @@ public class MenuTests : SceneTest, IDisposable
     }
 
     [Fact]
+    public void EnglishDeviceKeepsEnglishAndCanChooseSimplifiedChinese()
+    {
+        CultureInfo.CurrentCulture = new CultureInfo("en-US");
+        PlayerPrefs.DeleteAll();
+        Reload();
+        Reload();
+        Assert.Equal(2, LanguageBase.Language);
+
+        PlayerPrefs.DeleteAll();
+        Reload();
+        RecordScenes();
+        ChooseLanguage(0);
+        PlayerLoop.RunFrame(0f);
+        Assert.Single(scenes);
+        Rebuilt();
+        Assert.Equal(0, LanguageBase.Language);
+    }
+
+    [Fact]
     public void SettingsWindowShowsTheStoredChoices()
     {
         GameLogic logic = Game<GameLogic>();

@@ -590,6 +590,9 @@ public class PlayerTests : SceneTest
         Assert.Equal(1, GameData.Son.InvestKind);
         Assert.Equal(Lang(478), Text(Msg));
         Assert.False(Shown(Invest));
+        Game<UI_Son>().CloseWindow();
+        Game<UI_Son>().OpenWindow();
+        Assert.False(Shown(Invest));
     }
 
     [Fact]

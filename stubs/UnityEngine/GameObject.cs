@@ -20,10 +20,10 @@ namespace UnityEngine
 
         public virtual string name { get { return objectName; } set { objectName = value; } }
 
-        /// <summary>Takes a GameObject out of the hierarchy at once; its behaviours stop.</summary>
+        /// <summary>Takes a GameObject out of the hierarchy at once; its behaviours stop. Other objects hold no engine memory here.</summary>
         public static void Destroy(Object obj)
         {
-            (obj as GameObject).DestroyNow();
+            (obj as GameObject)?.DestroyNow();
         }
 
         /// <summary>Deep-copies the GameObject subtree of original and returns the matching copy.</summary>
@@ -214,7 +214,13 @@ namespace UnityEngine
         /// <summary>Calls the named method, of any access level, after the given seconds of the player's clock.</summary>
         public void Invoke(string methodName, float time)
         {
-            PlayerLoop.Schedule(this, Time.time + time, () => PlayerLoop.Call(this, methodName));
+            PlayerLoop.Schedule(this, Time.time + time, methodName);
+        }
+
+        /// <summary>Drops this behaviour's pending Invokes of the named method.</summary>
+        public void CancelInvoke(string methodName)
+        {
+            PlayerLoop.Cancel(this, methodName);
         }
 
         /// <summary>Steps the routine now and then once a frame; a yielded AsyncOperation waits until done.</summary>

@@ -25,7 +25,7 @@ namespace UnityEngine
     public static class PlayerLoop
     {
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
-        static readonly List<Tuple<MonoBehaviour, float, Action>> invokes = new List<Tuple<MonoBehaviour, float, Action>>();
+        static readonly List<Tuple<MonoBehaviour, float, string>> invokes = new List<Tuple<MonoBehaviour, float, string>>();
         static readonly List<Tuple<MonoBehaviour, IEnumerator>> coroutines = new List<Tuple<MonoBehaviour, IEnumerator>>();
         static string pendingScene;
 
@@ -59,7 +59,7 @@ namespace UnityEngine
             foreach (var due in invokes.Where(i => i.Item2 <= Time.time).OrderBy(i => i.Item2).ToList())
             {
                 invokes.Remove(due);
-                if (due.Item1.IsLive) Guard(due.Item3);
+                if (due.Item1.IsLive) Call(due.Item1, due.Item3);
             }
             foreach (var c in coroutines.ToList())
             {
@@ -88,9 +88,14 @@ namespace UnityEngine
             pendingScene = name;
         }
 
-        internal static void Schedule(MonoBehaviour owner, float due, Action action)
+        internal static void Schedule(MonoBehaviour owner, float due, string methodName)
         {
-            invokes.Add(Tuple.Create(owner, due, action));
+            invokes.Add(Tuple.Create(owner, due, methodName));
+        }
+
+        internal static void Cancel(MonoBehaviour owner, string methodName)
+        {
+            invokes.RemoveAll(i => i.Item1 == owner && i.Item3 == methodName);
         }
 
         internal static void Step(MonoBehaviour owner, IEnumerator routine)

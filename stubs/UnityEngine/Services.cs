@@ -38,7 +38,7 @@ namespace UnityEngine.Networking
 
     public class UnityWebRequestAsyncOperation : AsyncOperation { }
 
-    public class UnityWebRequest
+    public class UnityWebRequest : IDisposable
     {
         public DownloadHandler downloadHandler { get; } = new DownloadHandler();
 
@@ -50,5 +50,8 @@ namespace UnityEngine.Networking
             downloadHandler.text = DateTime.UtcNow.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss");
             return new UnityWebRequestAsyncOperation { isDone = true };
         }
+
+        /// <summary>Holds no connection here, so there is nothing to release.</summary>
+        public void Dispose() { }
     }
 }
