@@ -10,10 +10,6 @@ public class UI_Mystery : MonoBehaviour
     public Transform thisUI;
     public Transform Game;
 
-    public UI_Mystery()
-    {
-    }
-
     public void OpenWindow()
     {
         // Nothing is left to draw once every configured employee is owned. HireFinish depends on

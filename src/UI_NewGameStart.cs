@@ -7,10 +7,6 @@ public class UI_NewGameStart : MonoBehaviour
 {
     public Transform thisUI;
 
-    public UI_NewGameStart()
-    {
-    }
-
     public void OpenWindow()
     {
         LoadData();

@@ -7,10 +7,6 @@ public class UI_News : MonoBehaviour
 
     float timekeeping = 0.0f;
 
-    public UI_News()
-    {
-    }
-
     public void OpenWindow()
     {
         // Old rows are cleared first so that reopening the window does not duplicate them.

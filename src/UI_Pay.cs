@@ -10,9 +10,6 @@ public class UI_Pay : MonoBehaviour
     Transform list;
 
     Transform exchange;
-    public UI_Pay()
-    {
-    }
 
     public void OpenWindow()
     {

@@ -4,10 +4,6 @@ public class UI_Review : MonoBehaviour
 {
     public Transform thisUI;
 
-    public UI_Review()
-    {
-    }
-
     public void OpenWindow()
     {
         LoadData();

@@ -4,9 +4,6 @@ public class UI_Setting : MonoBehaviour
 {
     public Transform thisUI;
     public Transform Game;
-    public UI_Setting()
-    {
-    }
 
     /// <summary>
     /// Opening this window also closes guide tip 6.

@@ -3,9 +3,6 @@ using UnityEngine;
 public class UI_Share : MonoBehaviour
 {
     public Transform thisUI;
-    public UI_Share()
-    {
-    }
 
     public void OpenWindow()
     {

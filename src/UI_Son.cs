@@ -9,10 +9,6 @@ public class UI_Son : MonoBehaviour
     Transform ui_invest;
     Transform ui_changename;
 
-    public UI_Son()
-    {
-    }
-
     public void OpenWindow()
     {
         LoadData();

@@ -7,10 +7,6 @@ public class UI_Start : MonoBehaviour
 {
     public Transform thisUI;
 
-    public UI_Start()
-    {
-    }
-
     public void OpenWindow()
     {
         LoadData();
