@@ -390,17 +390,17 @@ public class GameData : MonoBehaviour
     /// </summary>
     public static float GetAllGoalProgress()
     {
-        float num = 0f;
-        float num1 = 0f;
+        float goalCount = 0f;
+        float doneCount = 0f;
         for (int i = 0; i < GameData.Player.Goal.Count; i++)
         {
             if (GameData.Player.Goal[i] >= 1)
             {
-                num1++;
+                doneCount++;
             }
-            num++;
+            goalCount++;
         }
-        return num1 / num;
+        return doneCount / goalCount;
     }
 
     /// <summary>
@@ -452,24 +452,24 @@ public class GameData : MonoBehaviour
     /// </summary>
     public static float GetFacilityLeftTime(int buildingId, int FacilityIndex)
     {
-        int s = GameData.Building.FacilityId[FacilityIndex][buildingId];
-		float a = (float)GameConfig.Facility.NeedTime[s];
-        float q = GameLogic.GetRealTimeLong(GameData.Building.Facility[FacilityIndex][buildingId]);
-		float f = 1-GameLogic.GetEmployeesEffect(1);
+        int facilityId = GameData.Building.FacilityId[FacilityIndex][buildingId];
+		float needTime = GameConfig.Facility.NeedTime[facilityId];
+        float timePast = GameLogic.GetRealTimeLong(GameData.Building.Facility[FacilityIndex][buildingId]);
+		float factor = 1-GameLogic.GetEmployeesEffect(1);
         if (IsFacilityTimeReduce(FacilityIndex, buildingId))
         {
-            f -= GameDefine.ReduceTime_Facility_Factor;
+            factor -= GameDefine.ReduceTime_Facility_Factor;
         }
-        if (f < 0)
+        if (factor < 0)
         {
-            f = 0.002f;
+            factor = 0.002f;
         }
-		float p = a*f - q;
-        if (p < 0)
+		float leftTime = needTime * factor - timePast;
+        if (leftTime < 0)
         {
-            p = 0;
+            leftTime = 0;
         }
-        return p;
+        return leftTime;
     }
 
     /// <summary>
@@ -478,24 +478,24 @@ public class GameData : MonoBehaviour
     /// </summary>
     public static float GetBuildLeftTime(int buildingId)
     {
-        int s = GameData.Building.prefabId[buildingId];
-        float a = (float)GameConfig.Building.NeedTime[s];
-        float q = GameLogic.GetRealTimeLong(GameData.Building.BuildStartTime[buildingId]);
-        float f = 1 - GameLogic.GetEmployeesEffect(0);
+        int prefabId = GameData.Building.prefabId[buildingId];
+        float needTime = GameConfig.Building.NeedTime[prefabId];
+        float timePast = GameLogic.GetRealTimeLong(GameData.Building.BuildStartTime[buildingId]);
+        float factor = 1 - GameLogic.GetEmployeesEffect(0);
         if (IsBuildTimeReduce(buildingId))
         {
-            f -= GameDefine.ReduceTime_Build_Factor;
+            factor -= GameDefine.ReduceTime_Build_Factor;
         }
-        if (f < 0)
+        if (factor < 0)
         {
-            f = 0.002f;
+            factor = 0.002f;
         }
-        float p = a * f - q;
-        if (p < 0)
+        float leftTime = needTime * factor - timePast;
+        if (leftTime < 0)
         {
-            p = 0;
+            leftTime = 0;
         }
-        return p;
+        return leftTime;
     }
 
     /// <summary>

@@ -1242,7 +1242,7 @@ public class GameLogic : MonoBehaviour
     }
 
     
-    void Studying()
+    void UpdateWorld()
     {
         CheckAward();
         CheckBuilding();
@@ -2128,7 +2128,7 @@ public class GameLogic : MonoBehaviour
             {
                 timekeeping = 0;
                 GameData.WorldTimeGo();
-                Studying();
+                UpdateWorld();
             }
 
             if (timekeeping_clickgetmoney < GameDefine.ClickGetMoney_cooldown[0])

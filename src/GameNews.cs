@@ -155,8 +155,8 @@ public class GameNews : MonoBehaviour
                 string tip = LanguageBase.GetString(466); //支付故意毁坏费用，清除了好几个钻石
                 // Range(0, 100) gives 0 to 99, so 0 to 41 applies the gem change, a 42 percent
                 // chance.
-                int saftProb = UnityEngine.Random.Range(0, 100);
-                if (saftProb > 41)
+                int roll = UnityEngine.Random.Range(0, 100);
+                if (roll > 41)
                 {
                     tip = LanguageBase.GetString(467);//什么都没有发生
                 }
@@ -204,9 +204,9 @@ public class GameNews : MonoBehaviour
             {
                 //玩家不支付钻石消除
                 string tip = LanguageBase.GetString(468); //不愿意支付费用，清除了一个钻石
-                int saftProb = UnityEngine.Random.Range(0, 100);
+                int roll = UnityEngine.Random.Range(0, 100);
                 // Values 0 to 71 apply the gem change, a 72 percent chance.
-                if (saftProb > 71)
+                if (roll > 71)
                 {
                     tip = LanguageBase.GetString(469);//什么都没有发生
                 }

@@ -83,9 +83,9 @@ public class UI_BuildingInfo : MonoBehaviour
         thisUI.gameObject.SetActive(true);
         thisUI.Find("window/tip_nopay").GetComponent<OptionData>().ID = buildingId;
 
-        Texture2D playerTexture = (Texture2D)Resources.Load(GameConfig.Building.iconPath[prefabId]);
-        Info.Find("icon").GetComponent<RectTransform>().sizeDelta = new Vector2(playerTexture.width, playerTexture.height);
-        Sprite newSprite = Sprite.Create(playerTexture, new Rect(new Vector2(0, 0), new Vector2(playerTexture.width, playerTexture.height)), new Vector2(0.5f, 0.5f));
+        Texture2D iconTexture = (Texture2D)Resources.Load(GameConfig.Building.iconPath[prefabId]);
+        Info.Find("icon").GetComponent<RectTransform>().sizeDelta = new Vector2(iconTexture.width, iconTexture.height);
+        Sprite newSprite = Sprite.Create(iconTexture, new Rect(new Vector2(0, 0), new Vector2(iconTexture.width, iconTexture.height)), new Vector2(0.5f, 0.5f));
         Info.Find("icon").GetComponent<Image>().sprite = newSprite;
         Info.Find("info").GetComponent<Text>().text = LanguageBase.GetString(GameConfig.Building.InfoId[prefabId]);
 
@@ -325,7 +325,7 @@ public class UI_BuildingInfo : MonoBehaviour
         {
             // Units still to sell before the tip shows, truncated to int. Example: Num 100, base
             // 0.6 plus quality add 0.1 gives 70, minus SellNum 72 is -2, so the tip is shown.
-            int needNum = (int)(GameData.Building.Num[buildingId] * (GameDefine.baseSellPercent + GameData.GetBuildingQualityFactorAdd(buildingId))) - (int)GameData.Building.SellNum[buildingId];
+            int needNum = (int)(GameData.Building.Num[buildingId] * (GameDefine.baseSellPercent + GameData.GetBuildingQualityFactorAdd(buildingId))) - GameData.Building.SellNum[buildingId];
             if (needNum <= 0)
             {
                 isShow = true;
@@ -381,8 +381,8 @@ public class UI_BuildingInfo : MonoBehaviour
                 listchild.SetParent(list, false);
                 listchild.GetComponent<OptionData>().ID = i;
 
-                Texture2D playerTexture = (Texture2D)Resources.Load(GameConfig.Facility.iconPath[facility]);
-                Sprite newSprite = Sprite.Create(playerTexture, new Rect(new Vector2(0, 0), new Vector2(playerTexture.width, playerTexture.height)), new Vector2(0.5f, 0.5f));
+                Texture2D iconTexture = (Texture2D)Resources.Load(GameConfig.Facility.iconPath[facility]);
+                Sprite newSprite = Sprite.Create(iconTexture, new Rect(new Vector2(0, 0), new Vector2(iconTexture.width, iconTexture.height)), new Vector2(0.5f, 0.5f));
                 listchild.Find("icon").GetComponent<Image>().sprite = newSprite;
                 listchild.Find("info").GetComponent<Text>().text = LanguageBase.GetString(GameConfig.Facility.InfoId[facility]);
 
@@ -468,10 +468,10 @@ public class UI_BuildingInfo : MonoBehaviour
     {
         // One flag per configured facility, so facilities already in any slot of this building are
         // left out of the list.
-        List<int> bplist = new List<int>();
+        List<int> builtFlags = new List<int>();
         for (int i = 0; i < GameConfig.Facility.NameId.Length; i++)
         {
-            bplist.Add(0);
+            builtFlags.Add(0);
         }
 
         for(int i =0;i<GameData.Building.FacilityId.Count;i++)
@@ -479,22 +479,22 @@ public class UI_BuildingInfo : MonoBehaviour
             int facility = GameData.Building.FacilityId[i][buildingId];
             if (facility > -1)
             {
-                bplist[facility] = 1;
+                builtFlags[facility] = 1;
             }
         }
 
         //玩家已建造设施 的图鉴 不显示
         for (int i = 0; i < GameConfig.Facility.NameId.Length; i++)
         {
-            if(bplist[i] == 0)
+            if(builtFlags[i] == 0)
             {
                 Transform child = Instantiate(list_facility.Find("child"));
                 child.SetParent(list_facility, false);
                 // Here the ID is the facility config id, which BuildFacility reads back.
                 child.GetComponent<OptionData>().ID = i;
 
-                Texture2D playerTexture = (Texture2D)Resources.Load(GameConfig.Facility.iconPath[i]);
-                Sprite newSprite = Sprite.Create(playerTexture, new Rect(new Vector2(0, 0), new Vector2(playerTexture.width, playerTexture.height)), new Vector2(0.5f, 0.5f));
+                Texture2D iconTexture = (Texture2D)Resources.Load(GameConfig.Facility.iconPath[i]);
+                Sprite newSprite = Sprite.Create(iconTexture, new Rect(new Vector2(0, 0), new Vector2(iconTexture.width, iconTexture.height)), new Vector2(0.5f, 0.5f));
                 child.Find("icon").GetComponent<Image>().sprite = newSprite;
                 child.Find("name").GetComponent<Text>().text = LanguageBase.GetString(GameConfig.Facility.NameId[i]);
                 child.Find("info").GetComponent<Text>().text = LanguageBase.GetString(GameConfig.Facility.InfoId[i]);
@@ -533,7 +533,7 @@ public class UI_BuildingInfo : MonoBehaviour
         int facilityId = FacilityChild.GetComponent<OptionData>().ID;
 
         int addState = 0;
-        int canBuild = 0;
+        int emptySlot = 0;
         for (int i = 0; i < GameData.Building.FacilityId.Count; i++)
         {
             int n = GameData.Building.FacilityId[i][buildingId];
@@ -547,7 +547,7 @@ public class UI_BuildingInfo : MonoBehaviour
             {
                 if (addState != 2)
                 {
-                    canBuild = i;
+                    emptySlot = i;
                 }
                 addState = 2;
             }
@@ -575,8 +575,8 @@ public class UI_BuildingInfo : MonoBehaviour
 
         GameData.SetMoney(-cost);
 
-        GameData.Building.FacilityId[canBuild][buildingId] = facilityId;
-        GameData.Building.Facility[canBuild][buildingId] = System.DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss");
+        GameData.Building.FacilityId[emptySlot][buildingId] = facilityId;
+        GameData.Building.Facility[emptySlot][buildingId] = System.DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss");
 
         GameLogic.SystemMsg(LanguageBase.GetString(498));
 
@@ -636,7 +636,7 @@ public class UI_BuildingInfo : MonoBehaviour
 
         GameData.Building.BuildPay[buildingId] = 1;
         // Setting state 1 makes UpdateUI show the build progress. The start time is written in UTC
-        // with a fixed format, which the later time reads appear to depend on.
+        // with a fixed format, which the later time reads depend on.
         GameData.Building.State[buildingId] = 1;
         GameData.Building.BuildStartTime[buildingId] = System.DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss");
 

@@ -90,10 +90,10 @@ public class UI_Mystery : MonoBehaviour
                 fullprobability += GameConfig.Employees.RandomWeight[i];
             }
         }
-        int cou = Random.Range(0, probability[probability.Count - 1][1]);
+        int roll = Random.Range(0, probability[probability.Count - 1][1]);
         for(int i = 0; i < canchou.Count; ++i)
         {
-            if (cou >= probability[i][0] && cou < probability[i][1])
+            if (roll >= probability[i][0] && roll < probability[i][1])
             {
                 employeeId = canchou[i];
                 break;
