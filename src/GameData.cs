@@ -1438,7 +1438,7 @@ public class GameData : MonoBehaviour
         if (first)
         {
             GameLogic.ShareInit();
-            GameNews.SendNews(3);
+            GameNews.SendNews((int)NewsType.HotProduct);
         }
     }
 

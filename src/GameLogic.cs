@@ -168,7 +168,6 @@ public class GameLogic : MonoBehaviour
     {
         if (GameData.Building.State[buildingId] != 1) return;
         float leftTime = GameData.GetBuildLeftTime(buildingId);
-        int prefabId = GameData.Building.prefabId[buildingId];
 
         if (leftTime <= 0)
         {
@@ -191,7 +190,7 @@ public class GameLogic : MonoBehaviour
         }
         if (GameConfig.Facility.Type[FacilityId] != 0 && GameData.Building.State[buildingId] == 2)
         {
-            tip = string.Format(tip + LanguageBase.GetString(557));
+            tip += LanguageBase.GetString(557);
         }
         SystemTip(tip);
     }
@@ -551,7 +550,7 @@ public class GameLogic : MonoBehaviour
         msg = string.Format(msg, investName, GetPopularMoneyNumber(earn.ToString()));
         GameData.Son.News.Add(msg);
         GameData.Son.NewsType.Add(investIsSuccess);
-        SystemTip(string.Format(msg, new object[0]));
+        SystemTip(msg);
         GameData.Son.InvestKind = -1;
         GameData.Son.InvestTime = string.Empty;
         Game.GetComponent<UI_Son>().OpenWindow();
@@ -844,7 +843,7 @@ public class GameLogic : MonoBehaviour
         }
         if (GameDefine.TaxTime[0] == worldTime[2] && GameDefine.TaxTime[1] == worldTime[3] && GameDefine.TaxTime[2] == worldTime[4])
         {
-            GameNews.SendNews(0);
+            GameNews.SendNews((int)NewsType.Tax);
             GameData.SetMonthMoney(-1);
         }
         if (GameDefine.CompanyRiseTime[0] == worldTime[1] && GameDefine.CompanyRiseTime[1] == worldTime[2] && GameDefine.CompanyRiseTime[2] == worldTime[3] && GameDefine.CompanyRiseTime[3] == worldTime[4])
@@ -861,7 +860,7 @@ public class GameLogic : MonoBehaviour
 
             if (GameDefine.BadThingTime[0] == worldTime[3] && GameDefine.BadThingTime[1] == worldTime[4] && UnityEngine.Random.Range(0f, GameDefine.BadThingProb[0]) < GameDefine.BadThingProb[1])
             {
-                GameNews.SendNews(1);
+                GameNews.SendNews((int)NewsType.BadThing);
             }
 
             if (GameDefine.SonInvestTime[0] == worldTime[3] && GameDefine.SonInvestTime[1] == worldTime[4] && UnityEngine.Random.Range(0f, GameDefine.SonInvestProb[0]) < GameDefine.SonInvestProb[1])
@@ -915,7 +914,7 @@ public class GameLogic : MonoBehaviour
         if (GameData.Player.CurSellNum >= GameDefine.HotFacilityTypeConditon)
         {
             GameData.Player.CurSellNum = 0;
-            GameNews.SendNews(2);
+            GameNews.SendNews((int)NewsType.HotFacility);
         }
     }
 

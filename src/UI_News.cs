@@ -91,8 +91,8 @@ public class UI_News : MonoBehaviour
             child.Find("notsolved").gameObject.SetActive(false);
             child.Find("expired").gameObject.SetActive(true);
         }
-        // Effect types 2 and 3 hide all three panels, overriding whatever the state set above.
-        if (GameData.News.EffectType[dataid] == 2 || GameData.News.EffectType[dataid] == 3)
+        // Hot facility and hot product news hide all three panels, overriding the state set above.
+        if (GameData.News.EffectType[dataid] == (int)NewsType.HotFacility || GameData.News.EffectType[dataid] == (int)NewsType.HotProduct)
         {
             child.Find("solved").gameObject.SetActive(false);
             child.Find("notsolved").gameObject.SetActive(false);
