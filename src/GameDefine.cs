@@ -9,8 +9,7 @@ using UnityEngine.UI;
 public class GameDefine : MonoBehaviour
 {
     /// <summary>
-    /// The starting funds are 130,000,000, as the existing comment says, and stay well below
-    /// maxMoney.
+    /// The starting funds are 130,000,000 and stay well below maxMoney.
     /// </summary>
     public static long startMoney = 130000000L;                                      //初始资金1.3亿
     /// <summary>
